@@ -24,7 +24,9 @@ namespace TelRchgSys_Web
             bool bol_BchIuc_PhneOK = str_BchCnfg_PhneNber[0] == "1";
 
             if (bol_BchIuc_PhneOK == false)
+            {
                 Gen_MsgeCont(str_BchCnfg_PhneNber[1]);
+            }
             else
             {
                 new TelNberHdl().Set_PhneNber(lbl_PhneNber, str_BchCnfg_PhneNber[3]);
