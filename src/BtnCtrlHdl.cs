@@ -87,7 +87,7 @@ namespace TelRchgSys_BLL
 
                 return str_Prn_RtnCntn;
             }
-            else if (str_BchCnfg_FowPric == string.Format("{0:C}", decimal.Parse("0.00")))
+            else if (str_BchCnfg_FowPric == string.Format("{0:C}", 0.00M))
             {
                 str_Prn_RtnCntn[0] = "-3";
                 str_Prn_RtnCntn[1] = "系统异常，不能提交订单！";

@@ -37,13 +37,13 @@ namespace TelRchgSys_BLL
             {
                 if (decimal.Parse(str_BchCnfg_FowPric) != 0.00M)
                 {
-                    str_BchCnfg_FowPric = string.Format("{0:C}", decimal.Parse("0.00"));
+                    str_BchCnfg_FowPric = string.Format("{0:C}", 0.00M);
                     lbl_Par_LbelCtrl.Text = str_BchCnfg_FowPric;
                 }
             }
             catch (Exception)
             {
-                str_BchCnfg_FowPric = string.Format("{0:C}", decimal.Parse("0.00"));
+                str_BchCnfg_FowPric = string.Format("{0:C}", 0.00M);
                 lbl_Par_LbelCtrl.Text = str_BchCnfg_FowPric;
             }
         }
