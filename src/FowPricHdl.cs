@@ -12,16 +12,12 @@ namespace TelRchgSys_BLL
     {
         public decimal Get_AHFowPrc(string[] str_Par_FlowAttr)
         {
-            decimal dec_Prn_DlFowPrc = new TelRchgSys_DAL.FowPricHdl().Get_AHFowPrc(str_Par_FlowAttr);
-
-            return dec_Prn_DlFowPrc;
+            return new TelRchgSys_DAL.FowPricHdl().Get_AHFowPrc(str_Par_FlowAttr);
         }
 
         public decimal Get_LcFowPrc(string[] str_Par_FlowAttr)
         {
-            decimal dec_Prn_DlFowPrc = new TelRchgSys_DAL.FowPricHdl().Get_LcFowPrc(str_Par_FlowAttr);
-
-            return dec_Prn_DlFowPrc;
+            return new TelRchgSys_DAL.FowPricHdl().Get_LcFowPrc(str_Par_FlowAttr);
         }
 
         /// <summary>

@@ -55,16 +55,12 @@ namespace TelRchgSys_BLL
 
         public string[] Get_AHFowTpe(string str_Par_FowTpeEN)
         {
-            string[] str_Par_FowTpeVl = new TelRchgSys_DAL.FowTypeHdl().Get_AHFoTpDl(str_Par_FowTpeEN);
-
-            return str_Par_FowTpeVl;
+            return new TelRchgSys_DAL.FowTypeHdl().Get_AHFoTpDl(str_Par_FowTpeEN);
         }
 
         public string[] Get_LcFowTpe(string str_Par_FowTpeEN)
         {
-            string[] str_Par_FowTpeVl = new TelRchgSys_DAL.FowTypeHdl().Get_LcFoTpDl(str_Par_FowTpeEN);
-
-            return str_Par_FowTpeVl;
+            return new TelRchgSys_DAL.FowTypeHdl().Get_LcFoTpDl(str_Par_FowTpeEN);
         }
 
         public void Prn_FlowTypeOrNot(HtmlGenericControl hgc_Par_HtGnCtrl, bool bol_Par_PrnOrNot)

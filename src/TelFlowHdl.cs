@@ -56,16 +56,12 @@ namespace TelRchgSys_BLL
 
         public string[] Get_AHPhnFow(string str_Par_PhnFowEN)
         {
-            string[] str_Par_PhnFowVl = new TelRchgSys_DAL.TelFlowHdl().Get_AHPhFoDl(str_Par_PhnFowEN);
-
-            return str_Par_PhnFowVl;
+            return new TelRchgSys_DAL.TelFlowHdl().Get_AHPhFoDl(str_Par_PhnFowEN);
         }
 
         public string[] Get_LcPhnFow(string str_Par_PhnFowEN)
         {
-            string[] str_Par_PhnFowVl = new TelRchgSys_DAL.TelFlowHdl().Get_LcPhFoDl(str_Par_PhnFowEN);
-
-            return str_Par_PhnFowVl;
+            return new TelRchgSys_DAL.TelFlowHdl().Get_LcPhFoDl(str_Par_PhnFowEN);
         }
 
         public void Prn_PhneFlowOrNot(HtmlGenericControl hgc_Par_HtGnCtrl, bool bol_Par_PrnOrNot)
