@@ -22,11 +22,10 @@ namespace TelRchgSys_BLL
 
             string[] str_Prn_FoTpStd = new string[2];
 
-            string str_BchIuc_FlowType = str_Par_FowTpeEN;
             // Two capitalised four-letter words run together, for example "AbcdEfgh".
             string str_BchCnfg_Template = "^[A-Z]{1}[a-z]{3}[A-Z]{1}[a-z]{3}$";
 
-            if (Regex.IsMatch(str_BchIuc_FlowType, str_BchCnfg_Template) == false)
+            if (Regex.IsMatch(str_Par_FowTpeEN, str_BchCnfg_Template) == false)
             {
                 str_Prn_FoTpStd[0] = "Ilgl";
                 str_Prn_FoTpStd[1] = "-1";

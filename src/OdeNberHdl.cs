@@ -12,7 +12,6 @@ namespace TelRchgSys_BLL
             // The expected prefix, for example "ABCD_Abcdefgh_" for agent "ABCD" and type
             // "Abcdefgh".
             string str_BchIuc_Agent = str_Par_AgntName + "_" + str_Par_BussType + "_";
-            string str_BchIuc_Order = str_Par_OderNber;
 
             string[] str_Prn_OderNber = new string[2];
 
@@ -20,7 +19,7 @@ namespace TelRchgSys_BLL
             // underscores, 31 characters in total.
             string str_BchCnfg_Template = @"^[A-Z]{4}[_]{1}[A-Za-z]{8}[_]{1}[0-9]{12}[_]{1}[0-9]{4}$";
 
-            if (Regex.IsMatch(str_BchIuc_Order, str_BchCnfg_Template) == false)
+            if (Regex.IsMatch(str_Par_OderNber, str_BchCnfg_Template) == false)
             {
                 str_Prn_OderNber[0] = "Ilgl";
                 str_Prn_OderNber[1] = "-1";
@@ -30,7 +29,7 @@ namespace TelRchgSys_BLL
 
             // Only reached after the pattern matched, so the order number is 31 characters long; a
             // prefix longer than that makes Substring throw.
-            if (str_BchIuc_Order.Substring(0, str_BchIuc_Agent.Length) != str_BchIuc_Agent)
+            if (str_Par_OderNber.Substring(0, str_BchIuc_Agent.Length) != str_BchIuc_Agent)
             {
                 str_Prn_OderNber[0] = "Ilgl";
                 str_Prn_OderNber[1] = "-2";

@@ -22,12 +22,11 @@ namespace TelRchgSys_BLL
 
             string[] str_Prn_PhnFoStd = new string[2];
 
-            string str_BchIuc_PhnFow = str_Par_PhnFowEN;
             // A plan type code, an underscore, digits and one capital letter, for example
             // "AbcdEfgh_500M".
             string str_BchCnfg_Template = "^[A-Z]{1}[a-z]{3}[A-Z]{1}[a-z]{3}[_]{1}[0-9]+[A-Z]{1}$";
 
-            if (Regex.IsMatch(str_BchIuc_PhnFow, str_BchCnfg_Template) == false)
+            if (Regex.IsMatch(str_Par_PhnFowEN, str_BchCnfg_Template) == false)
             {
                 str_Prn_PhnFoStd[0] = "Ilgl";
                 str_Prn_PhnFoStd[1] = "-1";

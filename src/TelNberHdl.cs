@@ -32,12 +32,10 @@ namespace TelRchgSys_BLL
         {
             string[] str_Prn_PhneNber = new string[2];
 
-            string str_BchIuc_PhneNber = str_Par_PhneNber;
-
             string str_BchCnfg_Template = "^[0-9]+$";
 
             // A null argument makes Regex.IsMatch throw; this overload has no empty-input check.
-            if (Regex.IsMatch(str_BchIuc_PhneNber, str_BchCnfg_Template) == false)
+            if (Regex.IsMatch(str_Par_PhneNber, str_BchCnfg_Template) == false)
             {
                 str_Prn_PhneNber[0] = "Ilgl";
                 str_Prn_PhneNber[1] = "-1";
@@ -45,7 +43,7 @@ namespace TelRchgSys_BLL
                 return str_Prn_PhneNber;
             }
 
-            if (str_BchIuc_PhneNber.Length != 11)
+            if (str_Par_PhneNber.Length != 11)
             {
                 str_Prn_PhneNber[0] = "Ilgl";
                 str_Prn_PhneNber[1] = "-2";
@@ -53,7 +51,7 @@ namespace TelRchgSys_BLL
                 return str_Prn_PhneNber;
             }
 
-            if (str_BchIuc_PhneNber.StartsWith("1") == false)
+            if (str_Par_PhneNber.StartsWith("1") == false)
             {
                 str_Prn_PhneNber[0] = "Ilgl";
                 str_Prn_PhneNber[1] = "-2";
@@ -64,9 +62,9 @@ namespace TelRchgSys_BLL
             // Each list's prefix length is taken from its first entry, so every entry in a list
             // must have the same length and no list may be empty, or the indexing or Contains
             // check fails.
-            if ((MbilSegm.Contains(str_BchIuc_PhneNber.Substring(0, MbilSegm[0].Length)) == false)
-                && (TlcmSegm.Contains(str_BchIuc_PhneNber.Substring(0, TlcmSegm[0].Length)) == false)
-                && (UncmSegm.Contains(str_BchIuc_PhneNber.Substring(0, UncmSegm[0].Length)) == false))
+            if ((MbilSegm.Contains(str_Par_PhneNber.Substring(0, MbilSegm[0].Length)) == false)
+                && (TlcmSegm.Contains(str_Par_PhneNber.Substring(0, TlcmSegm[0].Length)) == false)
+                && (UncmSegm.Contains(str_Par_PhneNber.Substring(0, UncmSegm[0].Length)) == false))
             {
                 str_Prn_PhneNber[0] = "Ilgl";
                 str_Prn_PhneNber[1] = "-2";
@@ -76,18 +74,18 @@ namespace TelRchgSys_BLL
 
             // Lists are checked in order Mbil, Tlcm, Uncm, so a prefix listed under more than one
             // carrier is tagged with the first match.
-            if (MbilSegm.Contains(str_BchIuc_PhneNber.Substring(0, MbilSegm[0].Length)))
+            if (MbilSegm.Contains(str_Par_PhneNber.Substring(0, MbilSegm[0].Length)))
             {
                 str_Prn_PhneNber[0] = "Mbil";
-                str_Prn_PhneNber[1] = str_BchIuc_PhneNber;
+                str_Prn_PhneNber[1] = str_Par_PhneNber;
 
                 return str_Prn_PhneNber;
             }
 
-            if (TlcmSegm.Contains(str_BchIuc_PhneNber.Substring(0, TlcmSegm[0].Length)))
+            if (TlcmSegm.Contains(str_Par_PhneNber.Substring(0, TlcmSegm[0].Length)))
             {
                 str_Prn_PhneNber[0] = "Tlcm";
-                str_Prn_PhneNber[1] = str_BchIuc_PhneNber;
+                str_Prn_PhneNber[1] = str_Par_PhneNber;
 
                 return str_Prn_PhneNber;
             }
@@ -95,7 +93,7 @@ namespace TelRchgSys_BLL
             else
             {
                 str_Prn_PhneNber[0] = "Uncm";
-                str_Prn_PhneNber[1] = str_BchIuc_PhneNber;
+                str_Prn_PhneNber[1] = str_Par_PhneNber;
 
                 return str_Prn_PhneNber;
             }
