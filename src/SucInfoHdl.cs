@@ -18,14 +18,10 @@ namespace TelRchgSys_BLL
         /// </summary>
         public void Prn_ScesInfoOrNot(Image img_Par_ImgeCtrl)
         {
-            bool bol_Prn_TureOrNot = img_Par_ImgeCtrl.Visible;
-
-            if (bol_Prn_TureOrNot == true)
+            if (img_Par_ImgeCtrl.Visible == true)
                 return;
 
-            bol_Prn_TureOrNot = true;
-
-            img_Par_ImgeCtrl.Visible = bol_Prn_TureOrNot;
+            img_Par_ImgeCtrl.Visible = true;
         }
     }
 }
