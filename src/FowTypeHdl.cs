@@ -18,7 +18,7 @@ namespace TelRchgSys_BLL
         {
             // The data layer lookup runs before the format check, so it is queried even for input
             // the pattern then rejects.
-            string[] str_Par_FoTpRes = Get_AHFowTpe(str_Par_FowTpeEN);
+            string[] str_BchCnfg_FoTpRes = Get_AHFowTpe(str_Par_FowTpeEN);
 
             string[] str_Prn_FoTpStd = new string[2];
 
@@ -33,7 +33,7 @@ namespace TelRchgSys_BLL
                 return str_Prn_FoTpStd;
             }
 
-            if (str_Par_FoTpRes[0] == "-1")
+            if (str_BchCnfg_FoTpRes[0] == "-1")
             {
                 str_Prn_FoTpStd[0] = "Ilgl";
                 str_Prn_FoTpStd[1] = "-2";
@@ -42,7 +42,7 @@ namespace TelRchgSys_BLL
             }
 
             str_Prn_FoTpStd[0] = "FoTp";
-            str_Prn_FoTpStd[1] = str_Par_FoTpRes[0];
+            str_Prn_FoTpStd[1] = str_BchCnfg_FoTpRes[0];
 
             return str_Prn_FoTpStd;
         }

@@ -18,7 +18,7 @@ namespace TelRchgSys_BLL
         {
             // The data layer lookup runs before the format check, so it is queried even for input
             // the pattern then rejects.
-            string[] str_Par_PhnFoRes = Get_AHPhnFow(str_Par_PhnFowEN);
+            string[] str_BchCnfg_PhnFoRes = Get_AHPhnFow(str_Par_PhnFowEN);
 
             string[] str_Prn_PhnFoStd = new string[2];
 
@@ -34,7 +34,7 @@ namespace TelRchgSys_BLL
                 return str_Prn_PhnFoStd;
             }
 
-            if (str_Par_PhnFoRes[0] == "-1")
+            if (str_BchCnfg_PhnFoRes[0] == "-1")
             {
                 str_Prn_PhnFoStd[0] = "Ilgl";
                 str_Prn_PhnFoStd[1] = "-2";
@@ -43,7 +43,7 @@ namespace TelRchgSys_BLL
             }
 
             str_Prn_PhnFoStd[0] = "PhFo";
-            str_Prn_PhnFoStd[1] = str_Par_PhnFoRes[0];
+            str_Prn_PhnFoStd[1] = str_BchCnfg_PhnFoRes[0];
 
             return str_Prn_PhnFoStd;
         }
